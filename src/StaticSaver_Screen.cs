@@ -51,8 +51,8 @@ namespace StaticSaverNS
             // Handle.ToInt32 truncates the window handle to 32 bits to fit the DirectX 7 int
             // parameter.
             m_objGameDirectDraw.InitialiseDirectXFullScreen(Handle.ToInt32());
-            m_blnSurfacesInitialised = InitializeSurfaces();
             LoadPasswordSettings();
+            m_blnSurfacesInitialised = InitializeSurfaces();
             // The constructor does not return until the loop ends, since MainGameLoop runs the
             // message pump itself through Application.DoEvents.
             MainGameLoop();
