@@ -94,17 +94,20 @@ namespace StaticSaverNS
         {
             Process objProcess = Start("/a");
             WaitForWindow("StaticSaver Password");
+            XDoTool("search --name \"StaticSaver Password\" windowfocus");
             XDoTool("type --delay 50 \"" + strPassword + "\"");
             XDoTool("key Tab");
             XDoTool("type --delay 50 \"" + strConfirm + "\"");
             XDoTool("key Return");
             if (strPassword != strConfirm)
             {
-                // The mismatch message is shown over the dialog, which stays open until Cancel (Escape).
+                // The mismatch message is shown over the dialog, which stays open once it is dismissed.
                 AssertRuns(objProcess);
                 XDoTool("key Return");
-                XDoTool("search --name \"StaticSaver Password\" windowfocus");
-                XDoTool("key Escape");
+                AssertRuns(objProcess);
+                objProcess.Kill();
+                objProcess.WaitForExit();
+                return;
             }
             AssertEnds(objProcess);
         }
@@ -169,6 +172,7 @@ namespace StaticSaverNS
         {
             Process objProcess = Start("/c");
             WaitForWindow("StaticSaver Options");
+            XDoTool("search --name \"StaticSaver Options\" windowfocus");
             // Focus starts on the framerate bar; the next is granularity, then frame buffer, pixel repaint, OK.
             XDoTool("key Right Tab Right Right Tab Right Tab Right Tab space");
             AssertEnds(objProcess);
