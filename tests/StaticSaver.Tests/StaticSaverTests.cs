@@ -162,8 +162,8 @@ namespace StaticSaverNS
             XDoTool("key Return");
             AssertRuns(objProcess);
             XDoTool("key Escape");
-            XDoTool("type --delay 50 secret");
-            XDoTool("key Return");
+            XDoTool("type --delay 50 secrets");
+            XDoTool("key BackSpace Return");
             AssertEnds(objProcess);
         }
 
