@@ -110,9 +110,10 @@ namespace StaticSaverNS
             {
                 MessageBox.Show("Unexpected exception: " + e.ToString(),
                 "Unexpected Exception");
-                // Application.Exit does not stop this method, so the colour key step can still run
-                // on a null surface.
+                // Application.Exit does not stop this method, so it returns before the colour key
+                // step would run on a null surface.
                 Application.Exit();
+                return;
             }
             DDCOLORKEY ddckColorkey;
             switch (intBitmapType)
@@ -143,11 +144,12 @@ namespace StaticSaverNS
             }
             catch (Exception e)
             {
-                // Errors are written to a log and swallowed, so Surface may stay null and later
-                // blits on it will fail.
+                // Errors are written to a log and passed on, so the caller does not go on with a
+                // null or unfilled Surface.
                 StreamWriter sw = new StreamWriter("ssdx.log", false);
                 sw.WriteLine(e.Message);
                 sw.Close();
+                throw;
             }
         }
 

@@ -95,6 +95,7 @@ namespace StaticSaverNS
         {
             StaticSaver_ChangePassword objChangePasswordDialog = new StaticSaver_ChangePassword();
             objChangePasswordDialog.ShowDialog();
+            objChangePasswordDialog.Dispose();
         }
     }
 }

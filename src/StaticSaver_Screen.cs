@@ -61,7 +61,7 @@ namespace StaticSaverNS
         /// <summary>
         /// This is the number of images we initialize and then flip through. Each image is 640x480.
         /// </summary>
-        /// <returns>Always returns true</returns>
+        /// <returns>False when exit was requested or a surface failed; DirectX is then already shut down</returns>
         public Boolean InitializeSurfaces()
         {
             m_objBackgroundSurfaces = new Background[iBackgroundSurfaces];
@@ -95,11 +95,12 @@ namespace StaticSaverNS
                 }
                 catch (Exception x)
                 {
-                    // Only the most recent failure is kept, because the log file is overwritten
-                    // for each surface that fails.
+                    // The first failure is logged and ends the screensaver, as a missing surface
+                    // cannot be drawn.
                     StreamWriter sw = new StreamWriter( "ss.log", false);
                     sw.WriteLine(x.Message);
                     sw.Close();
+                    bExit = true;
                 }
                 Application.DoEvents();
             }
@@ -107,7 +108,7 @@ namespace StaticSaverNS
             {
                 m_objGameDirectDraw.ShutdownDirectX();
             }
-            return true;
+            return !bExit;
         }
 
         /// <summary>
@@ -120,7 +121,7 @@ namespace StaticSaverNS
             {
                 // The frame interval is integer milliseconds: 30 fps gives 33 ms, 120 fps gives 8
                 // ms. iFramerate of zero would divide by zero.
-                if (GetTickCount() - (1000 / iFramerate) >= iLastRepaint)
+                if (GetTickCount() - iLastRepaint >= (1000 / iFramerate))
                 {
                     Boolean shutdownDirectX = false;
 
@@ -138,7 +139,11 @@ namespace StaticSaverNS
                         m_objGameDirectDraw.DirectDraw.RestoreAllSurfaces();
                         // Restored surfaces hold no content, so all buffered frames are generated
                         // again before drawing.
-                        InitializeSurfaces();
+                        m_blnSurfacesInitialised = InitializeSurfaces();
+                        if (!m_blnSurfacesInitialised)
+                        {
+                            break;
+                        }
                     }
                     DrawFrame();
                     m_objGameDirectDraw.FlipBackBufferAndPrimary();
@@ -146,7 +151,7 @@ namespace StaticSaverNS
                 }
                 Application.DoEvents();
             }
-            if (bExit)
+            if (bExit && m_blnSurfacesInitialised)
             {
                 m_objGameDirectDraw.ShutdownDirectX();
             }
@@ -252,12 +257,16 @@ namespace StaticSaverNS
             {
                 if (strPasswordMD5.Length > 0)
                 {
-                    // The typed text is hashed and compared with the stored string; an empty
-                    // stored hash never reaches here, as mouse input exits directly.
+                    // The typed text is hashed and compared with the stored string.
                     if (StaticSaver_Bootstrap.ComputeHashcode(strCurrentPassword) == strPasswordMD5)
                     {
                         bExit = true;
                     }
+                }
+                else
+                {
+                    // With no password set, Enter ends the screensaver as mouse input does.
+                    bExit = true;
                 }
             }
         }
@@ -296,8 +305,8 @@ namespace StaticSaverNS
         /// <returns>Elapsed time in milliseconds</returns>
         public int GetTickCount()
         {
-            // Environment.TickCount wraps to negative after about 24.9 days of uptime, which
-            // affects the subtraction in MainGameLoop across the wrap.
+            // Environment.TickCount wraps to negative after about 24.9 days of uptime; MainGameLoop
+            // compares the elapsed difference, which stays right across the wrap.
             return Environment.TickCount;
         }
 

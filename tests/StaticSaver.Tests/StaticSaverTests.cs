@@ -119,7 +119,7 @@ namespace StaticSaverNS
         }
 
         [Fact]
-        public void Screen_WithoutPassword_EndsOnAMoveOfMoreThanTenPixels()
+        public void Screen_WithoutPassword_EndsOnAMoveOfMoreThanTenPixels_OrOnEnter()
         {
             // The first move only marks where the pointer is.
             XDoTool("mousemove 100 100");
@@ -128,6 +128,14 @@ namespace StaticSaverNS
             XDoTool("mousemove 105 105");
             AssertRuns(objProcess);
             XDoTool("mousemove 300 300");
+            AssertEnds(objProcess);
+            // A typed key brings up the prompt; Enter then ends the screensaver.
+            objProcess = Start("/s");
+            WaitForWindow("640x480\\+0\\+0");
+            XDoTool("windowfocus " + Regex.Match(Run("xwininfo", "-root -tree"), "(0x[0-9a-f]+) .*640x480\\+0\\+0").Groups[1].Value);
+            XDoTool("type --delay 50 abc");
+            AssertRuns(objProcess);
+            XDoTool("key Return");
             AssertEnds(objProcess);
         }
 
