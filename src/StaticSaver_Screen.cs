@@ -123,19 +123,19 @@ namespace StaticSaverNS
                 // ms. iFramerate of zero would divide by zero.
                 if (GetTickCount() - iLastRepaint >= (1000 / iFramerate))
                 {
-                    Boolean shutdownDirectX = false;
+                    Boolean bSurfacesLost = false;
 
                     // A non-zero result means the surfaces were lost, for example after switching
                     // away; the loop waits, pumping messages, until exclusive mode comes back.
                     while (m_objGameDirectDraw.DirectDraw.TestCooperativeLevel() != 0)
                     {
                         Application.DoEvents();
-                        shutdownDirectX = true;
+                        bSurfacesLost = true;
                     }
                     Application.DoEvents();
-                    if (shutdownDirectX)
+                    if (bSurfacesLost)
                     {
-                        shutdownDirectX = false;
+                        bSurfacesLost = false;
                         m_objGameDirectDraw.DirectDraw.RestoreAllSurfaces();
                         // Restored surfaces hold no content, so all buffered frames are generated
                         // again before drawing.
