@@ -225,7 +225,7 @@ namespace StaticSaverNS
             {
                 Point newMouseLocation = Cursor.Position;
                 if (Math.Abs(newMouseLocation.X - mouseLocation.X) > 10 ||
-                    Math.Abs( Cursor.Position.Y - mouseLocation.Y) > 10)
+                    Math.Abs( newMouseLocation.Y - mouseLocation.Y) > 10)
                 {
                     if (strPasswordMD5.Length == 0)
                     {
