@@ -24,8 +24,8 @@ namespace StaticSaverNS
             try
             {
                 Graphics g = Graphics.FromHwnd(hWndPtr);
-                System.Drawing.Rectangle r1 = new System.Drawing.Rectangle(0, 0, 0, 0);
-                GetClientRect(hWndPtr, ref r1);
+                System.Drawing.Rectangle recClient = new System.Drawing.Rectangle(0, 0, 0, 0);
+                GetClientRect(hWndPtr, ref recClient);
 
                 r = new Random();
                 brushes = new Brush[16];
@@ -39,12 +39,12 @@ namespace StaticSaverNS
 
                 while (IsWindow(hWndPtr) && IsWindowVisible(hWndPtr))
                 {
-                    for (int x = 0; x < r1.Width; x += 4)
+                    for (int x = 0; x < recClient.Width; x += 4)
                     {
-                        for (int y = 0; y < r1.Height; y += 4)
+                        for (int y = 0; y < recClient.Height; y += 4)
                         {
-                            x = Math.Min(x, r1.Width);
-                            y = Math.Min(y, r1.Height);
+                            x = Math.Min(x, recClient.Width);
+                            y = Math.Min(y, recClient.Height);
 
                             g.FillRectangle(brushes[r.Next(16)], x, y, 4, 4);
 
