@@ -54,7 +54,7 @@ namespace StaticSaverNS
         {
             MD5 objMD5 = new MD5CryptoServiceProvider();
             
-            byte[] abPlaintext = Encoding.ASCII.GetBytes(strPlaintext.ToCharArray());
+            byte[] abPlaintext = Encoding.ASCII.GetBytes(strPlaintext);
             byte[] abCipher = objMD5.ComputeHash(abPlaintext);
 
             string strReturn = "";
