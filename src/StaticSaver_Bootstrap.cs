@@ -55,10 +55,10 @@ namespace StaticSaverNS
             MD5 objMD5 = new MD5CryptoServiceProvider();
             
             byte[] abPlaintext = Encoding.ASCII.GetBytes(strPlaintext);
-            byte[] abCipher = objMD5.ComputeHash(abPlaintext);
+            byte[] abHash = objMD5.ComputeHash(abPlaintext);
 
             string strReturn = "";
-            foreach (byte b in abCipher)
+            foreach (byte b in abHash)
             {
                 strReturn += (b < 100 ? "0" : "") + (b < 10 ? "0" : "") + b;
             }
